@@ -8,7 +8,7 @@ using HanumanInstitute.Converter432Hz.ViewModels;
 
 namespace HanumanInstitute.Converter432Hz.Views;
 
-public class AboutView : CommonWindow<AboutViewModel>
+public partial class AboutView : CommonWindow<AboutViewModel>
 {
     protected override void Initialize()
     {
